@@ -94,8 +94,9 @@ public static class Program
         Time.time = ++frames * 0.02F;
         Send("Start", script => started.Add(script));
         Send("Update");
-        foreach (GameObject self in GameObject.live.ToList()) {
-            foreach (GameObject other in GameObject.live.ToList()) {
+        List<GameObject> objects = GameObject.live.ToList();
+        foreach (GameObject self in objects) {
+            foreach (GameObject other in objects) {
                 Vector3 a = self.transform.position, b = other.transform.position;
                 if (other == self || other.CompareTag("Untagged") || Math.Abs(a.x - b.x) >= 0.5F || Math.Abs(a.y - b.y) >= 0.5F) {
                     touching.Remove((self, other));
