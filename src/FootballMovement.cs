@@ -63,8 +63,8 @@ public class FootballMovement : MonoBehaviour
             score += 3;
             // locationX and locationY need at least one entry each, or the index throws; x and y
             // are drawn separately from the two arrays.
-            currentx = locationX[UnityEngine.Random.Range(0, ((Array)locationX == null ? 0 : ((Array)locationX).Length))];
-            currenty = locationY[UnityEngine.Random.Range(0, ((Array)locationY == null ? 0 : ((Array)locationY).Length))];
+            currentx = locationX[UnityEngine.Random.Range(0, locationX.Length)];
+            currenty = locationY[UnityEngine.Random.Range(0, locationY.Length)];
             newy = currenty;
             temp3 = col.gameObject.transform.position;
             temp3.y = newy;
@@ -77,8 +77,8 @@ public class FootballMovement : MonoBehaviour
         if (col.gameObject.CompareTag("Pats")) {
             // Score can go below zero; nothing clamps it.
             score -= 7;
-            currentx = locationX[UnityEngine.Random.Range(0, ((Array)locationX == null ? 0 : ((Array)locationX).Length))];
-            currenty = locationY[UnityEngine.Random.Range(0, ((Array)locationY == null ? 0 : ((Array)locationY).Length))];
+            currentx = locationX[UnityEngine.Random.Range(0, locationX.Length)];
+            currenty = locationY[UnityEngine.Random.Range(0, locationY.Length)];
             newy2 = currenty;
             temp5 = col.gameObject.transform.position;
             temp5.y = newy2;

@@ -36,8 +36,8 @@ public class Helmet : MonoBehaviour
         if (time == maxTime) {
             time = 0;
             // locationX and locationY each need at least one entry, or the index throws.
-            currentx = locationX[UnityEngine.Random.Range(0, ((Array)locationX == null ? 0 : ((Array)locationX).Length))];
-            currenty = locationY[UnityEngine.Random.Range(0, ((Array)locationY == null ? 0 : ((Array)locationY).Length))];
+            currentx = locationX[UnityEngine.Random.Range(0, locationX.Length)];
+            currenty = locationY[UnityEngine.Random.Range(0, locationY.Length)];
             int newy = currenty;
             Vector3 temp = transform.position;
             temp.y = newy;
