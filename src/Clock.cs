@@ -89,9 +89,8 @@ public class Clock : MonoBehaviour
     
     public virtual void OnGUI()
     {
-        bool yt = true;
         // Lost is only set by TimeIsUp, so the restart button appears only after time runs out.
-        if (Lost == yt && GUI.Button(new Rect(Screen.width / 2 - 50, 460, 100, 50), "Play Again")) {
+        if (Lost && GUI.Button(new Rect(Screen.width / 2 - 50, 460, 100, 50), "Play Again")) {
             Application.LoadLevel("Instructions");
         }
     }

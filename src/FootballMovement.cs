@@ -51,13 +51,9 @@ public class FootballMovement : MonoBehaviour
     
     public virtual void OnCollisionEnter(Collision col)
     {
-        int newy = 0;
         Vector3 temp3 = default(Vector3);
-        int newx = 0;
         Vector3 temp4 = default(Vector3);
-        int newy2 = 0;
         Vector3 temp5 = default(Vector3);
-        int newx2 = 0;
         Vector3 temp6 = default(Vector3);
         if (col.gameObject.CompareTag("Helmet")) {
             score += 3;
@@ -65,13 +61,11 @@ public class FootballMovement : MonoBehaviour
             // are drawn separately from the two arrays.
             currentx = locationX[UnityEngine.Random.Range(0, locationX.Length)];
             currenty = locationY[UnityEngine.Random.Range(0, locationY.Length)];
-            newy = currenty;
             temp3 = col.gameObject.transform.position;
-            temp3.y = newy;
+            temp3.y = currenty;
             col.gameObject.transform.position = temp3;
-            newx = currentx;
             temp4 = col.gameObject.transform.position;
-            temp4.x = newx;
+            temp4.x = currentx;
             col.gameObject.transform.position = temp4;
         }
         if (col.gameObject.CompareTag("Pats")) {
@@ -79,13 +73,11 @@ public class FootballMovement : MonoBehaviour
             score -= 7;
             currentx = locationX[UnityEngine.Random.Range(0, locationX.Length)];
             currenty = locationY[UnityEngine.Random.Range(0, locationY.Length)];
-            newy2 = currenty;
             temp5 = col.gameObject.transform.position;
-            temp5.y = newy2;
+            temp5.y = currenty;
             col.gameObject.transform.position = temp5;
-            newx2 = currentx;
             temp6 = col.gameObject.transform.position;
-            temp6.x = newx2;
+            temp6.x = currentx;
             col.gameObject.transform.position = temp6;
         }
     }

@@ -38,13 +38,11 @@ public class Helmet : MonoBehaviour
             // locationX and locationY each need at least one entry, or the index throws.
             currentx = locationX[UnityEngine.Random.Range(0, locationX.Length)];
             currenty = locationY[UnityEngine.Random.Range(0, locationY.Length)];
-            int newy = currenty;
             Vector3 temp = transform.position;
-            temp.y = newy;
+            temp.y = currenty;
             transform.position = temp;
-            int newx = currentx;
             Vector3 temp2 = transform.position;
-            temp2.x = newx;
+            temp2.x = currentx;
             transform.position = temp2;
         }
     }
